@@ -10,7 +10,7 @@ namespace LectorCarton {
 			Console.WriteLine();
 
 			if (File.Exists(filename)) {
-				using (FileStream fs = File.Open(filename, FileMode.Open))
+				using (FileStream fs = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				using (BinaryReader br = new BinaryReader(fs)) {
 					// The two leading bytes are skipped so the five header characters start at
 					// offset 2.

@@ -11,6 +11,8 @@ check() {
 
 card buena BINGO 3 14 25 36 47 8 19 20 31 42 1 12 63 74 75
 check buena $'CARTÓN DE BINGO\n---------------\n 3 14 25 36 47 \n 8 19 20 31 42 \n 1 12 63 74 75 \n\nPulsa una tecla'
+exec 3<"$t/buena"; flock -s 3	# another process has the card open
+check buena "CARTÓN DE BINGO"
 
 card corta BINGO 1 2 3 4 5 6 7 8 9 10 11 12 13 14
 check corta "El cartón no tiene 15 números"
