@@ -17,13 +17,13 @@ namespace LectorCarton {
 					br.ReadByte();	// Tenemos que utilizarlos, pero no nos interesa ese valor
 					br.ReadByte();
 
-					string slogan = "";
+					string cabecera = "";
 					for (int i = 0; i < 5; i++) {
 						// ReadChar uses UTF-8 by default, so "BINGO" occupies exactly five bytes.
-						slogan += br.ReadChar();
+						cabecera += br.ReadChar();
 					}
 
-					if (slogan == "BINGO") {
+					if (cabecera == "BINGO") {
 						List<int> numeros = new List<int>();
 						while (fs.Position < fs.Length) {
 							// Each number is four bytes, most significant first (big-endian), not
